@@ -715,6 +715,8 @@ namespace RAWHide
             this.TIFFOUTMENU.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.SESSIONDATA)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SESSIONDATAMEMBER)).EndInit();
+            this.SessionView.DataMember = "SessionData";
+            this.SessionView.DataSource = this.SESSIONDATA;
             this.MENU.ResumeLayout(false);
             this.MENU.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.THUMBNAIL)).EndInit();

@@ -836,8 +836,6 @@ namespace RAWHide
             this.imageCommentDataGridViewTextBoxColumn,
             this.dateTimeDataGridViewTextBoxColumn,
             this.outputFileDataGridViewTextBoxColumn});
-            this.SessionView.DataMember = "SessionData";
-            this.SessionView.DataSource = this.SESSIONDATA;
             this.SessionView.Location = new System.Drawing.Point(0, 30);
             this.SessionView.Name = "SessionView";
             this.SessionView.RowHeadersWidth = 25;
