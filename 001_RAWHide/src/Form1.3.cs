@@ -823,6 +823,7 @@ namespace RAWHide
             // SessionView
             //
             this.SessionView.AllowUserToAddRows = false;
+            this.SessionView.AllowUserToDeleteRows = false;
             this.SessionView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));

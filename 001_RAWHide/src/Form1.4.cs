@@ -971,7 +971,7 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
                     {
                         if (fn == xn || !File.Exists(xn))
                         {
-                            SessionView.Rows.RemoveAt(col);
+                            RemoveRow(col);
                             retVal = true;
                         }
                     }

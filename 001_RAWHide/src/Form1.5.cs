@@ -91,7 +91,7 @@ namespace RAWHide
 							if (! System.IO.File.Exists(SessionData0))
 							{
 								// if it does not exist remove from edit list
-								SessionView.Rows.RemoveAt(r);
+								RemoveRow(r);
 								// The removed row's successor now sits at index r, so step r and
 								// the count back to keep the later r + 1 on it.
 								Y = Y - 1;
@@ -317,7 +317,7 @@ namespace RAWHide
 			String tempsc;
 
 			// LastIndexOf returns -1 when there is no backslash, so the whole string is kept.
-			sidecarname = rawfile.Remove(0, rawfile.LastIndexOf('\\') + 1);
+			sidecarname = rawfile.Remove(0, rawfile.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 			
 		    
 			if (ts.Length > 0)
@@ -592,7 +592,7 @@ namespace RAWHide
 			
 			if (SESSIONDATAMEMBER.Rows.Count >= 1)
 			{
-				r = SESSIONDATAMEMBER.Rows.Count;
+				r = SessionView.RowCount;
 				j = 0;	
 				if (j < r)
 				{

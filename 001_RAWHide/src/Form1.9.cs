@@ -17,6 +17,9 @@ namespace RAWHide
         private const float HISTOMIN = -10f;
         private static readonly float HISTOMAX = (float)Math.Log(65535.0 / Module1.GetGamI(), 2.0);
 
+        // Full-size pixels per pixel of the render on show.
+        private int shownscale = 1;
+
         #region "Session"
 
         /// <summary>
@@ -48,6 +51,15 @@ namespace RAWHide
             }
         }
 
+        /// <summary>
+        /// Takes a row out of the session table; the grid follows the table.
+        /// </summary>
+        private void RemoveRow(int row)
+        {
+            ((DataRowView)SessionView.Rows[row].DataBoundItem).Row.Delete();
+            SESSIONDATAMEMBER.AcceptChanges();
+        }
+
         private int RowOf(string rawfile)
         {
             for (int r = 0; r < SessionView.RowCount; r++)
@@ -77,7 +89,7 @@ namespace RAWHide
             {
                 bool selected = SessionView.Rows[r].Selected;
                 foreach (DataGridViewCell cell in SessionView.Rows[r].Cells) selected |= cell.Selected;
-                if (selected) SessionView.Rows.RemoveAt(r);
+                if (selected) RemoveRow(r);
             }
 
             // The current photo keeps its place in the list; when it went, the preview is cleared.
@@ -185,7 +197,7 @@ namespace RAWHide
         /// </summary>
         private void ShowPreview()
         {
-            SwapImage();
+            SwapImage(2 << Module1.pcs);
             this.Text = " RawHide - " + Path.GetFileName(lastfile);
             EXIFBOX.Text = Module1.GetEXIF(lastfile);
 
@@ -202,8 +214,9 @@ namespace RAWHide
             if (Module1.zoom >= 1) Module1.processcrop = true;
         }
 
-        private void SwapImage()
+        private void SwapImage(int scale)
         {
+            shownscale = scale;
             Module1.bmpbusy = true;
             if (BImage32 != null) BImage32.Dispose();
             BImage32 = BufBmp;
@@ -253,7 +266,7 @@ namespace RAWHide
             int hv = (int)(HSCROLL.Value * scale);
             int vv = (int)(VSCROLL.Value * scale);
 
-            SwapImage();
+            SwapImage(1);
             ReDrawIP();
             HSCROLL.Value = Math.Max(0, Math.Min(hv, HSCROLL.Maximum - HSCROLL.LargeChange));
             VSCROLL.Value = Math.Max(0, Math.Min(vv, VSCROLL.Maximum - VSCROLL.LargeChange));
@@ -292,12 +305,11 @@ namespace RAWHide
             if (!SELECTEDWB.Checked || BImage32 == null) return;
 
             Point mousepos = IMAGEPORT.PointToClient(Control.MousePosition);
-            int scale = (BImage32.Width == Module1.GetImageWidth()) ? (2 << Module1.pcs) : 1;
             int IMX = Module1.vpcX + (int)((mousepos.X - IMAGEPORT.Width / 2) / Module1.zoom);
             int IMY = Module1.vpcY + (int)((mousepos.Y - IMAGEPORT.Height / 2) / Module1.zoom);
 
-            SSCSetPrefText((ushort)pref.PREF_WBX, "" + (IMX * scale));
-            SSCSetPrefText((ushort)pref.PREF_WBY, "" + (IMY * scale));
+            SSCSetPrefText((ushort)pref.PREF_WBX, "" + (IMX * shownscale));
+            SSCSetPrefText((ushort)pref.PREF_WBY, "" + (IMY * shownscale));
             WB_Changed();
             Module1.process = true;
         }

@@ -108,6 +108,9 @@ namespace RAWHide
         static readonly RAWHideLibrary LibMeta = new RAWHideLibrary();
         static readonly RAWHideLibrary LibFull = new RAWHideLibrary();
 
+        // The context whose render is on show: the pixel read-out follows it.
+        static RAWHideLibrary Shown = Lib;
+
         public static int SetDBDirectory(string dir) { return Lib.SetDBDirectory(dir); }
         public static int SetDBDirectoryMeta(string dir) { return LibMeta.SetDBDirectory(dir); }
         public static int SetDBDirectoryFull(string dir) { return LibFull.SetDBDirectory(dir); }
@@ -134,12 +137,12 @@ namespace RAWHide
         public static int CloseRawFileFull() { return LibFull.CloseRawFile(); }
         public static int ProcessRAW(string rawfile, int shrink) { return Lib.Render(rawfile, shrink); }
         public static int ProcessRAWFull(string rawfile, int shrink) { return LibFull.Render(rawfile, shrink); }
-        public static Bitmap GetBitmap() { return Lib.GetBitmap(); }
-        public static Bitmap GetBitmapFull() { return LibFull.GetBitmap(); }
-        public static int GetImageWidth() { return Lib.GetImageWidth(); }
-        public static int GetImageHeight() { return Lib.GetImageHeight(); }
-        public static float GetInputVal(int x, int y, int channel) { return Lib.GetInputVal(x, y, channel); }
-        public static float GetOutputVal(int x, int y, int channel) { return Lib.GetOutputVal(x, y, channel); }
+        public static Bitmap GetBitmap() { Shown = Lib; return Lib.GetBitmap(); }
+        public static Bitmap GetBitmapFull() { Shown = LibFull; return LibFull.GetBitmap(); }
+        public static int GetImageWidth() { return Shown.GetImageWidth(); }
+        public static int GetImageHeight() { return Shown.GetImageHeight(); }
+        public static float GetInputVal(int x, int y, int channel) { return Shown.GetInputVal(x, y, channel); }
+        public static float GetOutputVal(int x, int y, int channel) { return Shown.GetOutputVal(x, y, channel); }
         public static float GetGamI() { return Lib.GetGamI(); }
         public static float GetCameraContrast() { return Lib.GetCameraContrast(); }
         public static float GetCameraSaturation() { return Lib.GetCameraSaturation(); }
