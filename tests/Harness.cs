@@ -14,9 +14,10 @@ using Xunit;
 namespace RAWHide.Tests
 {
     /// <summary>
-    /// A RAWHide run of its own: a temporary folder holding the photos, the database folder
-    /// (RHC_DB) and HOME (the registry), and the form started as Program.Main starts it. The
-    /// form lives on the test thread, which pumps its messages while waiting.
+    /// A RAWHide run of its own: a temporary folder holding the photos and the database folder
+    /// (RHC_DB), a registry key of its own under the run's HOME, and the form started as
+    /// Program.Main starts it. The form lives on the test thread, which pumps its messages
+    /// while waiting.
     /// </summary>
     public sealed class Harness : IDisposable
     {
@@ -24,14 +25,22 @@ namespace RAWHide.Tests
         public readonly string DB;
         public Form1 Form;
 
+        static Harness()
+        {
+            // Mono keeps the registry under HOME, read once a run.
+            string home = Path.Combine(Path.GetTempPath(), "rhtest_home_" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("HOME", home);
+        }
+
         public Harness()
         {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\MellaVex Software", false);
             Dir = Path.Combine(Path.GetTempPath(), "rhtest_" + Guid.NewGuid().ToString("N"));
             DB = Path.Combine(Dir, "db") + "/";
-            Directory.CreateDirectory(Path.Combine(Dir, "home"));
+            Directory.CreateDirectory(DB);
             Environment.SetEnvironmentVariable("RHC_DB", DB);
             Environment.SetEnvironmentVariable("RHC_DIR", AppDomain.CurrentDomain.BaseDirectory + "/");
-            Environment.SetEnvironmentVariable("HOME", Path.Combine(Dir, "home"));
             Module1.processloop = Module1.batch = Module1.loops = true;
             Module1.process = Module1.processcrop = false;
             Module1.rownumber = 0;

@@ -133,7 +133,7 @@ namespace RAWHide
                             data = "" + System.Text.Encoding.ASCII.GetString(bytes, 0, i);
                             SetINMSG(data);
 
-                            command = data.Remove(data.IndexOf(':') + 1);
+                            command = data.Substring(0, data.IndexOf(':') + 1);
                             data = data.Remove(0, data.IndexOf(':') + 1);
 
                             if (command == "CLOSE:")    // close
@@ -240,10 +240,10 @@ namespace RAWHide
             // InvokeRequired required compares the thread ID of the
             // calling thread to the thread ID of the creating thread.
             // If these threads are different, it returns true.
-            if (INMSG.InvokeRequired)
+            if (InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetINMSG);
-                INMSG.Invoke(d, new object[] { text_ });
+                Invoke(d, new object[] { text_ });
             }
             else
             {
@@ -319,7 +319,7 @@ namespace RAWHide
         {
             string fullcommand = INMSG.Text;
 
-            string command = fullcommand.Remove(fullcommand.IndexOf(':') + 1);
+            string command = fullcommand.Substring(0, fullcommand.IndexOf(':') + 1);
             string data = fullcommand.Remove(0, fullcommand.IndexOf(':') + 1);
 
             if (command == "FILE:")    //file to open
