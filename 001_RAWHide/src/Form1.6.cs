@@ -396,7 +396,7 @@ namespace RAWHide
             if (notrunning) //File not running
             {
                 Thread.Sleep(100);
-                string processStart = string.Format("\"{0}{1}\"", APP_PATH, "Thumbnails.exe");
+                string processStart = string.Format("{0}{1}", APP_PATH, "Thumbnails.exe");
                 string arguments = string.Empty;
 
                 try
