@@ -88,8 +88,7 @@ namespace RAWHide.Tests
                 Assert.Contains("a.dng", h.Form.Text);
                 Assert.Contains("Testcam", h.Text("EXIFBOX"));
                 Assert.Equal("Testmaker Testcam", h.Text("CAMERATEXT"));
-                Assert.NotNull(h.Get<PictureBox>("HISTOGRAM").Image);
-                Assert.NotNull(h.Get<PictureBox>("THUMBNAIL").Image);
+                Harness.Pump(() => h.Get<PictureBox>("HISTOGRAM").Image != null && h.Get<PictureBox>("THUMBNAIL").Image != null);
 
                 h.Call("Form1_KeyUp", h.Grid, new KeyEventArgs(Keys.Down));
                 h.Rendered(b);

@@ -207,8 +207,7 @@ namespace RAWHide
                 SetZOOMBOX(0);
             }
             ReDrawIP();
-            DisplayHistogram();
-            ResetTHUMB();
+            if (!HISTOGRAMBW.IsBusy) HISTOGRAMBW.RunWorkerAsync();
             FormatList();
             Module1.displayed = 1;
             if (Module1.zoom >= 1) Module1.processcrop = true;
