@@ -118,7 +118,7 @@ namespace RAWHide.Tests
         }
 
         [Fact]
-        public void DefaultPreferencesAreSavedAndReadAtTheNextStart()
+        public void DefaultPreferencesAreSavedAndReadAtTheNextStartButNotFromAnUnreadableFile()
         {
             using (Harness h = new Harness())
             {
@@ -131,6 +131,9 @@ namespace RAWHide.Tests
                 Module1.processloop = Module1.batch = Module1.loops = true;
                 h.Start();
                 Assert.Equal(55, h.Get<TrackBar>("EVSLIDER").Value);
+
+                File.WriteAllText(h.DB + "bad.rdf", "no settings here");
+                Assert.Equal(0, h.Call("LoadSideCar", h.DB + "bad.rdf", ""));
             }
         }
     }
