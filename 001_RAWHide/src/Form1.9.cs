@@ -339,6 +339,14 @@ namespace RAWHide
             int[,] counts = new int[3, width];
             int most = 1;
 
+            // The bin of each 8-bit value, -1 where it falls outside the histogram.
+            int[] bins = new int[256];
+            for (int v = 0; v < 256; v++)
+            {
+                int bin = v == 0 ? -1 : (int)HistogramX((float)Math.Log(v / 255.0 * 65535.0 / Module1.GetGamI(), 2.0));
+                bins[v] = (bin < 0 || bin >= width) ? -1 : bin;
+            }
+
             BitmapData data = BImage32.LockBits(new Rectangle(0, 0, BImage32.Width, BImage32.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             byte[] pixels = new byte[data.Stride * data.Height];
             Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
@@ -350,10 +358,8 @@ namespace RAWHide
                 {
                     for (int c = 0; c < 3; c++)
                     {
-                        int v = pixels[y * data.Stride + x * 3 + 2 - c];
-                        if (v == 0) continue;
-                        int bin = (int)HistogramX((float)Math.Log(v / 255.0 * 65535.0 / Module1.GetGamI(), 2.0));
-                        if (bin < 0 || bin >= width) continue;
+                        int bin = bins[pixels[y * data.Stride + x * 3 + 2 - c]];
+                        if (bin < 0) continue;
                         most = Math.Max(most, ++counts[c, bin]);
                     }
                 }
