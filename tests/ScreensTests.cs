@@ -45,5 +45,21 @@ namespace RAWHide.Tests
                 Assert.Equal(Screen.AllScreens[0].WorkingArea.Location, h.Form.Location);
             }
         }
+
+        [Fact]
+        public void AboutShowsTheBoxWithItsOkButtonAndOkHidesIt()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Start();
+                h.Get<ToolStripMenuItem>("aboutRAWHideToolStripMenuItem").PerformClick();
+                Control box = h.Get<Control>("SPLASHBOX");
+                Button ok = h.Get<Button>("SPLASHBUTTON");
+                Assert.True(box.Visible && ok.Visible);
+
+                ok.PerformClick();
+                Assert.False(box.Visible);
+            }
+        }
     }
 }

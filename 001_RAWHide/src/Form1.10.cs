@@ -309,6 +309,7 @@ namespace RAWHide
         {
             SplashText();
             SPLASHBOX.Location = new Point(10, 10);
+            SPLASHBUTTON.Visible = true;
             SPLASHBOX.Visible = true;
             SPLASHBOX.BringToFront();
         }
