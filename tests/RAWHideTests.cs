@@ -53,8 +53,10 @@ namespace RAWHide.Tests
                 string b = h.Dng("b.dng");
                 string session = Path.Combine(h.Dir, "s.rvc");
                 h.Start(a, b);
+                Assert.True(h.Get<ToolStripMenuItem>("SAVESESSIONAS_MenuItem").Enabled);
 
-                h.Get<OpenFileDialog>("OPENSESSION").FileName = session;
+                // Save Session writes the session last opened or saved as.
+                h.Get<SaveFileDialog>("SAVESESSIONFILE").FileName = session;
                 h.Raise("SAVESESSION_Click");
                 h.Call("CloseSession", false);
                 Assert.Equal(0, h.Grid.RowCount);

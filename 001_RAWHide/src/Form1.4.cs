@@ -120,7 +120,7 @@ namespace RAWHide
         //
         private void SAVESESSION_Click(object sender, EventArgs e)
         {
-            SESSIONDATA.WriteXml(OPENSESSION.FileName);
+            SESSIONDATA.WriteXml(SAVESESSIONFILE.FileName);
             SAVESESSIONAS_MenuItem.Enabled = true;
         }
 

@@ -39,6 +39,7 @@ namespace RAWHide
                 SESSIONDATAMEMBER.Rows.Add(rawfile, String.Empty, Module1.GetTimeStamp(rawfile), OutputFileName(rawfile));
                 if (firstnew == null) firstnew = rawfile;
             }
+            if (firstnew != null) SAVESESSIONAS_MenuItem.Enabled = true;
 
             FormatList();
             FILESINSESSION.Text = "Files in Session: " + SESSIONDATAMEMBER.Rows.Count;
