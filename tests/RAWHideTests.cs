@@ -69,10 +69,10 @@ namespace RAWHide.Tests
                 h.Call("CheckSESSIONDATA");
                 Assert.Equal(2, h.Grid.RowCount);
 
-                h.Grid.Rows[0].Selected = true;
+                h.Grid.CurrentCell = h.Grid[1, 1];
                 h.Call("Form1_KeyUp", h.Grid, new KeyEventArgs(Keys.Delete));
                 Assert.Equal(1, h.Grid.RowCount);
-                Assert.Equal(b, h.Grid[0, 0].Value);
+                Assert.Equal(a, h.Grid[0, 0].Value);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -86,12 +87,15 @@ namespace RAWHide
 
         private void RemoveSelected()
         {
+            // The rows are taken first: a removal makes the next row selected.
+            List<int> rows = new List<int>();
             for (int r = SessionView.RowCount - 1; r >= 0; r--)
             {
                 bool selected = SessionView.Rows[r].Selected;
                 foreach (DataGridViewCell cell in SessionView.Rows[r].Cells) selected |= cell.Selected;
-                if (selected) RemoveRow(r);
+                if (selected) rows.Add(r);
             }
+            foreach (int r in rows) RemoveRow(r);
 
             // The current photo keeps its place in the list; when it went, the preview is cleared.
             int current = RowOf(CURRENTRAW.Text);
