@@ -124,11 +124,13 @@ namespace RAWHide.Tests
         {
             using (Harness h = new Harness())
             {
+                Environment.SetEnvironmentVariable("RHC_DB", h.DB.TrimEnd('/'));
                 h.Start();
                 h.Get<TrackBar>("EVSLIDER").Value = 55;
                 h.Call("EVSLIDER_MouseUp", h.Form, null);
                 h.Raise("SAVEPREFS_Click");
                 h.Stop();
+                Assert.True(File.Exists(h.DB + "RAWHide.RDF"));
 
                 Module1.processloop = Module1.batch = Module1.loops = true;
                 h.Start();

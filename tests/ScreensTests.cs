@@ -1,4 +1,7 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +27,11 @@ namespace RAWHide.Tests
 
                 Assert.Equal("TRUE", Harness.Send(13255, "INSESSION:" + b));
                 Assert.Equal("FALSE", Harness.Send(13255, "INSESSION:" + h.Dir + "/c.dng"));
+
+                // A peer that drops its connection ends only that connection.
+                Socket peer = new TcpClient("127.0.0.1", 13255).Client;
+                peer.LingerState = new LingerOption(true, 0);
+                peer.Close();
                 Assert.Equal("0", Harness.Send(13255, "GETSCREEN:"));
             }
         }
@@ -42,6 +50,20 @@ namespace RAWHide.Tests
                 h.Raise("switchMonitorToolStripMenuItem_Click");
                 h.Raise("moveScreensToolStripMenuItem_Click");
                 Assert.Equal(0, Module1.screen);
+                Assert.Equal(Screen.AllScreens[0].WorkingArea.Location, h.Form.Location);
+
+                // A viewer that drops the connection leaves the window where it is.
+                TcpListener viewer = new TcpListener(IPAddress.Loopback, 13256);
+                viewer.Start();
+                Task drop = Task.Run(() =>
+                {
+                    Socket c = viewer.AcceptSocket();
+                    c.LingerState = new LingerOption(true, 0);
+                    c.Close();
+                });
+                h.Raise("swapMonitorsToolStripMenuItem_Click");
+                drop.Wait();
+                viewer.Stop();
                 Assert.Equal(Screen.AllScreens[0].WorkingArea.Location, h.Form.Location);
             }
         }

@@ -803,16 +803,17 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
         }
         private bool SafeDelete(String filename)
         {
-            // Retries every 100 ms until the delete succeeds. A file that stays locked blocks the
-            // calling thread for good. The return value is true only on first-try success, even
-            // though the file is gone either way.
+            // Retries every 100 ms for up to two seconds, so a file that stays locked is left in
+            // place. The return value is true only on first-try success, even though the file
+            // may be gone after a retry.
             if (TryDelete(filename)) return (true);
+            int tries = 0;
             if (!TryDelete(filename))
             {
                 do
                 {
                     System.Threading.Thread.Sleep(100);
-                } while (!TryDelete(filename));
+                } while (!TryDelete(filename) && ++tries < 20);
             }
             return (false);
         }

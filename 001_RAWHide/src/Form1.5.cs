@@ -283,6 +283,7 @@ namespace RAWHide
 		        }
 		        while (Module1.loadingsidecar == true);
 		    }
+		    Module1.loadingsidecar = true;
 		    			
 			String sidecarname;
 			
@@ -508,6 +509,7 @@ namespace RAWHide
 		
 		private void BATCHTOEDITOR_Click(object sender, EventArgs e)
 		{		
+		    if (SessionView.RowCount == 0) return;
 		    // Appending "" turns a null cell value into an empty string.
 		    String o = SessionView[3, 0].Value + "";        // make sure it is a string
 			
@@ -942,7 +944,7 @@ namespace RAWHide
 
 				if (!(BImage32 == null))
                 {
-                    ImageAttributes iAttributes = new ImageAttributes();
+                    using (ImageAttributes iAttributes = new ImageAttributes())
 						e.Graphics.DrawImage(BImage32, IPRect, cx, cy, tx, ty, GraphicsUnit.Pixel, iAttributes);
 				}
 			 }

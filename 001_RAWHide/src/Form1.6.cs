@@ -115,7 +115,7 @@ namespace RAWHide
 
                 bool loops2 = true;
 
-                while (Module1.loops)
+                while (Module1.loops && loops2)
                 {
                     TcpClient client = server.AcceptTcpClient();
                     SetINFOTXT("Connected!");
@@ -127,59 +127,69 @@ namespace RAWHide
 
                         int i;
 
-                        while ((i = stream.Read(bytes, 0, bytes.Length)) != 0)
+                        try
                         {
-                            // Translate data bytes to a ASCII string.
-                            data = "" + System.Text.Encoding.ASCII.GetString(bytes, 0, i);
-                            SetINMSG(data);
-
-                            command = data.Substring(0, data.IndexOf(':') + 1);
-                            data = data.Remove(0, data.IndexOf(':') + 1);
-
-                            if (command == "CLOSE:")    // close
+                            while ((i = stream.Read(bytes, 0, bytes.Length)) != 0)
                             {
-                                // Send back a response.
-                                Byte[] msg = System.Text.Encoding.ASCII.GetBytes("OK");
-                                stream.Write(msg, 0, msg.Length);
+                                // Translate data bytes to a ASCII string.
+                                data = "" + System.Text.Encoding.ASCII.GetString(bytes, 0, i);
+                                SetINMSG(data);
 
-                                client.Close();
-                                server.Stop();
-                                loops2 = false;
-                            }
-                            else if (command == "GETSCREEN:")    // get screen
-                            {
-                                // Send back a response.
-                                Byte[] msg = System.Text.Encoding.ASCII.GetBytes("" + Module1.screen);
-                                stream.Write(msg, 0, msg.Length);
-                            }
-                            else if (command == "INSESSION:")    // is in session
-                            {
-                                bool isin = false;
+                                command = data.Substring(0, data.IndexOf(':') + 1);
+                                data = data.Remove(0, data.IndexOf(':') + 1);
 
-                                for (int searchrow = 0; searchrow < SessionView.RowCount; searchrow++)
+                                if (command == "CLOSE:")    // close
                                 {
-                                    if (isin) continue;
-
-                                    string name = "" + SessionView[0, searchrow].Value;
-                                    isin = (data == name ? true : isin);
-                                }
-
-                                if (isin)
-                                {
-                                    Byte[] msg = System.Text.Encoding.ASCII.GetBytes("" + "TRUE");
+                                    // Send back a response.
+                                    Byte[] msg = System.Text.Encoding.ASCII.GetBytes("OK");
                                     stream.Write(msg, 0, msg.Length);
+
+                                    client.Close();
+                                    server.Stop();
+                                    loops2 = false;
+                                    break;
+                                }
+                                else if (command == "GETSCREEN:")    // get screen
+                                {
+                                    // Send back a response.
+                                    Byte[] msg = System.Text.Encoding.ASCII.GetBytes("" + Module1.screen);
+                                    stream.Write(msg, 0, msg.Length);
+                                }
+                                else if (command == "INSESSION:")    // is in session
+                                {
+                                    bool isin = false;
+
+                                    Invoke((MethodInvoker)delegate
+                                    {
+                                        for (int searchrow = 0; searchrow < SessionView.RowCount; searchrow++)
+                                        {
+                                            if (isin) continue;
+
+                                            string name = "" + SessionView[0, searchrow].Value;
+                                            isin = (data == name ? true : isin);
+                                        }
+                                    });
+
+                                    if (isin)
+                                    {
+                                        Byte[] msg = System.Text.Encoding.ASCII.GetBytes("" + "TRUE");
+                                        stream.Write(msg, 0, msg.Length);
+                                    }
+                                    else
+                                    {
+                                        Byte[] msg = System.Text.Encoding.ASCII.GetBytes("" + "FALSE");
+                                        stream.Write(msg, 0, msg.Length);
+                                    }
                                 }
                                 else
                                 {
-                                    Byte[] msg = System.Text.Encoding.ASCII.GetBytes("" + "FALSE");
+                                    Byte[] msg = System.Text.Encoding.ASCII.GetBytes("OK");
                                     stream.Write(msg, 0, msg.Length);
                                 }
                             }
-                            else
-                            {
-                                Byte[] msg = System.Text.Encoding.ASCII.GetBytes("OK");
-                                stream.Write(msg, 0, msg.Length);
-                            }
+                        }
+                        catch (IOException)
+                        {
                         }
 
                         client.Close();
@@ -195,12 +205,13 @@ namespace RAWHide
         private string SendTCPMsg(string message)
         {
             string response = null;
+            TcpClient client = null;
 
             try
             {
                 string localAddr = "127.0.0.1";
                 Int32 port = 13256;
-                TcpClient client = new TcpClient(localAddr, port);
+                client = new TcpClient(localAddr, port);
 
                 Byte[] data = System.Text.Encoding.ASCII.GetBytes(message);
                 NetworkStream stream = client.GetStream();
@@ -219,6 +230,11 @@ namespace RAWHide
             }
             catch (SocketException)
             {
+                response = "TIMEOUT";
+            }
+            catch (IOException)
+            {
+                client.Close();
                 response = "TIMEOUT";
             }
 
@@ -393,6 +409,8 @@ namespace RAWHide
 
             }
 
+            if (themutex != null) themutex.Close();
+
             if (notrunning) //File not running
             {
                 Thread.Sleep(100);
@@ -458,6 +476,7 @@ namespace RAWHide
             try
             {
                 Mutex themutex = Mutex.OpenExisting(mutexname);
+                themutex.Close();
             }
             catch (System.Threading.WaitHandleCannotBeOpenedException)
             {
@@ -623,7 +642,7 @@ namespace RAWHide
         {
             if (NRPANEL.Height > NRSTRIP.Height)
             {
-                NRPANEL.Height = USMSTRIP.Height;
+                NRPANEL.Height = NRSTRIP.Height;
                 NRCOLLAPSE.Image = ICONLIST1.Images["arrow_collapse"];
                 NRCOLLAPSE.Text = "Expand";
             }

@@ -37,11 +37,11 @@ namespace RAWHide
                 if (NEF.Checked)
                 {
                     // Registry.GetValue returns the supplied default when the key exists but has
-                    // no default value, so "NoKey" here means there is no earlier handler. The
-                    // earlier handler is saved to "Old" only when there is one and it is not
-                    // already ours. Otherwise a second save would overwrite "Old" with RHC.Convert
-                    // and lose the earlier handler.
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    // no default value, and null when there is no key, so "NoKey" here means there
+                    // is no earlier handler. The earlier handler is saved to "Old" only when there
+                    // is one and it is not already ours. Otherwise a second save would overwrite
+                    // "Old" with RHC.Convert and lose the earlier handler.
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -72,7 +72,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.arw";
                 if (ARW.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -96,7 +96,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.mrw";
                 if (MRW.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -120,7 +120,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.crw";
                 if (CRW.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -144,7 +144,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.cr2";
                 if (CR2.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -168,7 +168,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.raw";
                 if (RAW.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -192,7 +192,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.pef";
                 if (PEF.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -216,7 +216,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.dng";
                 if (DNG.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -240,7 +240,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.sr2";
                 if (SR2.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -263,7 +263,7 @@ namespace RAWHide
                 regKey = regRoot + "\\.dcr";
                 if (DCR.Checked)
                 {
-                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != (string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey"))
+                    if (regConvert != (String)Microsoft.Win32.Registry.GetValue(regKey, "", "") && noKey != ((string)Microsoft.Win32.Registry.GetValue(regKey, "", "NoKey") ?? noKey))
                     {
                         Microsoft.Win32.Registry.SetValue(regKey, "Old", (String)Microsoft.Win32.Registry.GetValue(regKey, "", ""));
                     }
@@ -284,11 +284,12 @@ namespace RAWHide
                     }
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                MessageBox.Show("File Associations Could Not Be Saved!\n\n" + ex.Message, "RHC", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // This runs even if the try block threw. Any exception skips the extensions after the
-            // failing one, and the panel is still hidden.
+            // failing one, and the panel is still hidden once the user is told.
             ASSOCGROUP.Visible = false;
         }
         #endregion

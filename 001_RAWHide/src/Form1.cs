@@ -100,6 +100,7 @@ namespace RAWHide
                 // ExpandEnvironmentVariables leaves "%RHC_DB%" unchanged when the variable is not
                 // defined, so in that case the literal text is used as a relative directory name.
                 DB_PATH = System.Environment.ExpandEnvironmentVariables("%RHC_DB%");
+                if (!DB_PATH.EndsWith("" + Path.DirectorySeparatorChar)) DB_PATH = DB_PATH + Path.DirectorySeparatorChar;
                 DATABASEDIR.Text = DB_PATH;
 
                 if (!Directory.Exists(DB_PATH))
@@ -115,9 +116,8 @@ namespace RAWHide
 
                 APP_PATH = System.Environment.ExpandEnvironmentVariables("%RHC_DIR%");
 
-                // Plain concatenation with no separator, so RHC_DB must end in a backslash;
-                // "C:\Lib\" gives "C:\Lib\RAWHide.RDF", while "C:\Lib" would give
-                // "C:\LibRAWHide.RDF".
+                // DB_PATH ends in a separator, added above when RHC_DB has none, so "C:\Lib" and
+                // "C:\Lib\" both give "C:\Lib\RAWHide.RDF".
                 RDF_PATH = DB_PATH + "RAWHide.RDF";
 
 
@@ -267,8 +267,7 @@ namespace RAWHide
                     USMCOLLAPSE.Image = ICONLIST1.Images["arrow_collapse"];
                     USMCOLLAPSE.Text = "Expand";
 
-                    // NRPANEL uses USMSTRIP's height, not NRSTRIP's, for its collapsed size.
-                    NRPANEL.Height = USMSTRIP.Height;
+                    NRPANEL.Height = NRSTRIP.Height;
 
                     NRCOLLAPSE.Image = ICONLIST1.Images["arrow_collapse"];
                     NRCOLLAPSE.Text = "Expand";

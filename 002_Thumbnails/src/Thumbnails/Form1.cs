@@ -321,10 +321,11 @@ namespace Thumbnails
         private string SendTCPMsg(string message)
         {
             string response = null;
+            TcpClient client = null;
 
             try
             {
-                TcpClient client = new TcpClient("127.0.0.1", 13255);
+                client = new TcpClient("127.0.0.1", 13255);
 
                 Byte[] data = System.Text.Encoding.ASCII.GetBytes(message);
                 NetworkStream stream = client.GetStream();
@@ -337,6 +338,11 @@ namespace Thumbnails
             }
             catch (SocketException)
             {
+                response = "TIMEOUT";
+            }
+            catch (IOException)
+            {
+                client.Close();
                 response = "TIMEOUT";
             }
 
