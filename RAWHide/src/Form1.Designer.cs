@@ -1017,10 +1017,10 @@ public partial class Form1 : System.Windows.Forms.Form
         // 
         this.DARKPIT.AutoSize = true;
         this.DARKPIT.Location = new System.Drawing.Point(108, 150);
-        this.InitializeComponentPart2();
-        this.InitializeComponentPart3();
-        this.InitializeComponentPart4();
-        this.InitializeComponentPart5();
+        this.InitializeAdjustmentPanels();
+        this.InitializeLevelsAndSession();
+        this.InitializeMenusAndBoxes();
+        this.InitializeViewAndWorkers();
     }
 }
 }

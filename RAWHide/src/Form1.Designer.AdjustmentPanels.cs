@@ -12,7 +12,7 @@ namespace RAWHide
         /// Configures controls that must already be constructed; it sets properties and wires
         /// handlers.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeAdjustmentPanels()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.DARKPIT.Name = "DARKPIT";

@@ -18,7 +18,7 @@ namespace RAWHide
 		/// controls, because nothing here creates them; running it earlier throws a
 		/// NullReferenceException on the first unset field.
 		/// </summary>
-		private void InitializeComponentPart4 ()
+		private void InitializeMenusAndBoxes ()
 		{
 			// Images load from Form1's resource file by key. A key must match its field name
 			// exactly, because a missing key makes GetObject return null and the item then shows

@@ -16,7 +16,7 @@ namespace RAWHide
         /// Lays out the editing, white balance, histogram and session controls; each must already
         /// be constructed.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeLevelsAndSession()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.toolStripLabel3.BackColor = System.Drawing.Color.Transparent;

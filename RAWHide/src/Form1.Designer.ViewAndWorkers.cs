@@ -3,7 +3,7 @@ namespace RAWHide
 
     public partial class Form1 : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart5()
+        private void InitializeViewAndWorkers()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.ARTISTLABEL.Text = "Photographer\'s Name (Set by RAWHide)";
