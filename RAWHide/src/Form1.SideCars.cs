@@ -250,12 +250,12 @@ namespace RAWHide
 			
 			sidecarname = SideCarName(rawfile, ts);
 			
-			// Slot 8 carries the target sidecar path into Module1 before the write.
-			Module1.SetPrefText(8, sidecarname);
+			// PREF_SIDECAR carries the target sidecar path into Module1 before the write.
+			Module1.SetPrefText((ushort)pref.PREF_SIDECAR, sidecarname);
 			
-			// A timestamped sidecar also records which raw file it belongs to, in slot 16384.
+			// A timestamped sidecar also records which raw file it belongs to, in PREF_FILENAME.
 			if (ts.Length > 0)
-				Module1.SetPrefTextMeta(16384, rawfile);
+				Module1.SetPrefTextMeta((ushort)pref.PREF_FILENAME, rawfile);
 			
 			int su = Module1.WriteSideCarMeta(sidecarname);
 								  
@@ -289,10 +289,10 @@ namespace RAWHide
 			
 			sidecarname = SideCarName(rawfile, ts);
 			
-			Module1.SetPrefText(8, sidecarname);
+			Module1.SetPrefText((ushort)pref.PREF_SIDECAR, sidecarname);
 			
 			if (ts.Length > 0)
-				Module1.SetPrefText(16384, rawfile);
+				Module1.SetPrefText((ushort)pref.PREF_FILENAME, rawfile);
 			
 			int su = Module1.WriteSideCar(sidecarname);
 			
@@ -546,12 +546,12 @@ namespace RAWHide
 					
 					LoadSideCar(CRAW, preftype);
 
-				 	// The comment goes into both description slots, 8194 and 8196, and the output
-				 	// path into 16385.
-				 	Module1.SetPrefText(8194, preftext);
-				 	Module1.SetPrefText(8196, preftext);
+				 	// The comment goes into both description slots, PREF_CAPTION and PREF_FLAGS, and
+				 	// the output path into PREF_TIMESTAMP.
+				 	Module1.SetPrefText((ushort)pref.PREF_CAPTION, preftext);
+				 	Module1.SetPrefText((ushort)pref.PREF_FLAGS, preftext);
 				 		
-					Module1.SetPrefText(16385, fileout);
+					Module1.SetPrefText((ushort)pref.PREF_TIMESTAMP, fileout);
 				 	
 				 	SaveSideCar(CRAW, preftype);
 				 	
@@ -563,15 +563,15 @@ namespace RAWHide
 				{
 					LoadSideCarMeta(fileport, preftype);
 
-				 	Module1.SetPrefTextMeta(8194, preftext);
-				 	Module1.SetPrefTextMeta(8196, preftext);
+				 	Module1.SetPrefTextMeta((ushort)pref.PREF_CAPTION, preftext);
+				 	Module1.SetPrefTextMeta((ushort)pref.PREF_FLAGS, preftext);
 				 		
-					Module1.SetPrefTextMeta(16385, fileout);
+					Module1.SetPrefTextMeta((ushort)pref.PREF_TIMESTAMP, fileout);
 					
 					SaveSideCarMeta(fileport, preftype);
 				}
 				
-				SSCSetPrefText(16385, fileout);
+				SSCSetPrefText((ushort)pref.PREF_TIMESTAMP, fileout);
 			}
 		}
 		
@@ -692,8 +692,8 @@ namespace RAWHide
 			{
 				preftext = COMMENTEXIF.Text;
 				
-				SSCSetPrefText(8194, preftext);              // Edit 1 Comments
-				SSCSetPrefText(8196, preftext);              // Edit 1/ Ed3rImage Descriptor
+				SSCSetPrefText((ushort)pref.PREF_CAPTION, preftext);              // Edit 1 Comments
+				SSCSetPrefText((ushort)pref.PREF_FLAGS, preftext);              // Edit 1/ Ed3rImage Descriptor
 			}
 		}
 		
