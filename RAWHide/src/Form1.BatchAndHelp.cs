@@ -221,7 +221,7 @@ namespace RAWHide
             OpenAddress(File.Exists(fileout) ? fileout : JPEGName(fileout));
         }
 
-        private void photossToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        private void currentPhotoToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
             openCurrentInEditorToolStripMenuItem.Enabled = SessionView.RowCount != 0;
             MENUSAVESETTINGS.Enabled = SessionView.RowCount != 0;

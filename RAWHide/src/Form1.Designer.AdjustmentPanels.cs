@@ -959,7 +959,7 @@ namespace RAWHide
             this.ELPANEL.Controls.Add(this.CONTRASTBUTTON);
             this.ELPANEL.Controls.Add(this.SATURATIONBUTTON);
             this.ELPANEL.Controls.Add(this.EVBUTTON);
-            this.ELPANEL.Controls.Add(this.SATURATIOSLIDER);
+            this.ELPANEL.Controls.Add(this.SATURATIONLABEL);
             this.ELPANEL.Controls.Add(this.CONTRASTSLIDER);
             this.ELPANEL.Controls.Add(this.SHADOWBAR);
             this.ELPANEL.Controls.Add(this.HIGHLIGHTTXT);

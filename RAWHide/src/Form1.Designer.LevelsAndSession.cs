@@ -129,14 +129,14 @@ namespace RAWHide
             this.EVBUTTON.MouseLeave += new System.EventHandler(this.EVBUTTON_MouseLeave);
             this.EVBUTTON.MouseHover += new System.EventHandler(this.EVBUTTON_MouseHover);
             //
-            // SATURATIOSLIDER
+            // SATURATIONLABEL
             //
-            this.SATURATIOSLIDER.AutoSize = true;
-            this.SATURATIOSLIDER.Location = new System.Drawing.Point(12, 226);
-            this.SATURATIOSLIDER.Name = "SATURATIOSLIDER";
-            this.SATURATIOSLIDER.Size = new System.Drawing.Size(51, 12);
-            this.SATURATIOSLIDER.TabIndex = 24;
-            this.SATURATIOSLIDER.Text = "Saturation";
+            this.SATURATIONLABEL.AutoSize = true;
+            this.SATURATIONLABEL.Location = new System.Drawing.Point(12, 226);
+            this.SATURATIONLABEL.Name = "SATURATIONLABEL";
+            this.SATURATIONLABEL.Size = new System.Drawing.Size(51, 12);
+            this.SATURATIONLABEL.TabIndex = 24;
+            this.SATURATIONLABEL.Text = "Saturation";
             //
             // CONTRASTSLIDER
             //
@@ -1007,7 +1007,7 @@ namespace RAWHide
             this.addPhotosToolStripMenuItem,
             this.ProcessInfoMenuItem,
             this.BATCHQUEUE_MenuItem3,
-            this.photossToolStripMenuItem,
+            this.currentPhotoToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.MENU.Location = new System.Drawing.Point(2, 4);
             this.MENU.Name = "MENU";

@@ -267,15 +267,15 @@ namespace RAWHide
 			this.BATCHTXT.ReadOnly = true;
 			this.BATCHTXT.Size = new System.Drawing.Size(200, 19);
 			this.BATCHTXT.Text = "Status: ";
-			this.photossToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.currentPhotoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openCurrentInEditorToolStripMenuItem,
             this.MENUSAVESETTINGS,
             this.MENULOADSETTINGS});
-			this.photossToolStripMenuItem.ForeColor = System.Drawing.SystemColors.Control;
-			this.photossToolStripMenuItem.Name = "photossToolStripMenuItem";
-			this.photossToolStripMenuItem.Size = new System.Drawing.Size(94, 20);
-			this.photossToolStripMenuItem.Text = "Current Photo";
-			this.photossToolStripMenuItem.DropDownOpening += new System.EventHandler(this.photossToolStripMenuItem_DropDownOpening);
+			this.currentPhotoToolStripMenuItem.ForeColor = System.Drawing.SystemColors.Control;
+			this.currentPhotoToolStripMenuItem.Name = "currentPhotoToolStripMenuItem";
+			this.currentPhotoToolStripMenuItem.Size = new System.Drawing.Size(94, 20);
+			this.currentPhotoToolStripMenuItem.Text = "Current Photo";
+			this.currentPhotoToolStripMenuItem.DropDownOpening += new System.EventHandler(this.currentPhotoToolStripMenuItem_DropDownOpening);
 			this.openCurrentInEditorToolStripMenuItem.Name = "openCurrentInEditorToolStripMenuItem";
 			this.openCurrentInEditorToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
 			this.openCurrentInEditorToolStripMenuItem.Text = "Send to Editor";

@@ -137,7 +137,7 @@ public partial class Form1 : System.Windows.Forms.Form
         this.CONTRASTBUTTON = new System.Windows.Forms.Button();
         this.SATURATIONBUTTON = new System.Windows.Forms.Button();
         this.EVBUTTON = new System.Windows.Forms.Button();
-        this.SATURATIOSLIDER = new System.Windows.Forms.Label();
+        this.SATURATIONLABEL = new System.Windows.Forms.Label();
         this.CONTRASTSLIDER = new System.Windows.Forms.TrackBar();
         this.SHADOWBAR = new System.Windows.Forms.TrackBar();
         this.HIGHLIGHTTXT = new System.Windows.Forms.Label();
@@ -242,7 +242,7 @@ public partial class Form1 : System.Windows.Forms.Form
         this.BATCHSTATUS_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
         this.BATCHTXT = new System.Windows.Forms.ToolStripTextBox();
-        this.photossToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.currentPhotoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.openCurrentInEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.MENUSAVESETTINGS = new System.Windows.Forms.ToolStripMenuItem();
         this.MENULOADSETTINGS = new System.Windows.Forms.ToolStripMenuItem();

@@ -153,7 +153,7 @@ namespace RAWHide
         private Button CONTRASTBUTTON;
         private Button SATURATIONBUTTON;
         private Button EVBUTTON;
-        private Label SATURATIOSLIDER;
+        private Label SATURATIONLABEL;
         private TrackBar CONTRASTSLIDER;
         private TrackBar SHADOWBAR;
         private Label HIGHLIGHTTXT;
@@ -253,7 +253,7 @@ namespace RAWHide
         private ToolStripMenuItem BATCHSTATUS_MenuItem;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripTextBox BATCHTXT;
-        private ToolStripMenuItem photossToolStripMenuItem;
+        private ToolStripMenuItem currentPhotoToolStripMenuItem;
         private ToolStripMenuItem openCurrentInEditorToolStripMenuItem;
         private ToolStripMenuItem MENUSAVESETTINGS;
         private ToolStripMenuItem MENULOADSETTINGS;
