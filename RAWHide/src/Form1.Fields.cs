@@ -48,7 +48,7 @@ namespace RAWHide
         {
             if (disposing)
             {
-                bcb();
+                ShutDown();
             }
             base.Dispose(disposing);
         }

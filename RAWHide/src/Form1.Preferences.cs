@@ -394,9 +394,9 @@ namespace RAWHide
             int QualityJpeg;
             int ResizeJpeg;
             int JpegSize;
-            string TiffDQP;
-            string TiffDAP = null;
-            TiffDQP = null;
+            string TiffRelPath;
+            string TiffAbsPath = null;
+            TiffRelPath = null;
 
             try
             {
@@ -407,10 +407,10 @@ namespace RAWHide
                 ResizeJpeg = (int)Microsoft.Win32.Registry.GetValue(keyName, "RHC Jpeg Resize", 0);
                 JpegSize = (int)Microsoft.Win32.Registry.GetValue(keyName, "RHC Jpeg Size", 800);
                 Module1.tiffdiropt = (int)Microsoft.Win32.Registry.GetValue(keyName, "RHC Tiff Directory Option", 0);
-                TiffDAP = (string)Microsoft.Win32.Registry.GetValue(keyName, "RHC Tiff Directory Abs Path", System.Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
+                TiffAbsPath = (string)Microsoft.Win32.Registry.GetValue(keyName, "RHC Tiff Directory Abs Path", System.Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
                 // The relative path read here defaults to "Converted" when the value is missing,
                 // but the catch block writes "." instead.
-                TiffDQP = (string)Microsoft.Win32.Registry.GetValue(keyName, "RHC Tiff Directory Rel Path", "Converted");
+                TiffRelPath = (string)Microsoft.Win32.Registry.GetValue(keyName, "RHC Tiff Directory Rel Path", "Converted");
             }
             catch (Exception )
             {
@@ -418,8 +418,8 @@ namespace RAWHide
                 QualityJpeg = 100;
                 ResizeJpeg = 0;
                 JpegSize = 800;
-                // The catch leaves TiffDAP and TiffDQP null. That is harmless only because index 0
-                // selects the fixed "." text below.
+                // The catch leaves TiffAbsPath and TiffRelPath null. That is harmless only because
+                // index 0 selects the fixed "." text below.
                 Module1.tiffdiropt = 0;
                 Microsoft.Win32.Registry.SetValue(keyName, "RHC TiffJpeg", 0);
                 Microsoft.Win32.Registry.SetValue(keyName, "RHC Jpeg Quality", 100);
@@ -439,11 +439,11 @@ namespace RAWHide
             }
             else if (TIFFDIRECTORY.SelectedIndex == 1)
             {
-                DIRECTORYBOX.Text = TiffDQP;
+                DIRECTORYBOX.Text = TiffRelPath;
             }
             else if (TIFFDIRECTORY.SelectedIndex == 2)
             {
-                DIRECTORYBOX.Text = TiffDAP;
+                DIRECTORYBOX.Text = TiffAbsPath;
             }
 
 
@@ -651,7 +651,7 @@ namespace RAWHide
         private void resetToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
 
-            String B = DB_PATH + "RAWHide.RDF";
+            String rdfname = DB_PATH + "RAWHide.RDF";
             DialogResult res = System.Windows.Forms.MessageBox.Show("Select YES to reset RAWHide's Perferences to Factory" +
                                                                     "\nDefaults. Doing so will Require Reentering Items " +
                                                                     "\nsuch as Copyright and Photographer." +
@@ -664,7 +664,7 @@ namespace RAWHide
 
                 // The file is deleted before the reset and before SAVEPREFS, so the saved
                 // preferences are rebuilt from the reset values.
-                SafeDelete(B);
+                SafeDelete(rdfname);
                 Module1.ResetAllPrefValues(1);
                 Microsoft.Win32.Registry.SetValue(keyName, "RHC TiffJpeg", 0);
                 Microsoft.Win32.Registry.SetValue(keyName, "RHC Jpeg Quality", 100);

@@ -848,8 +848,8 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
 
             BUSYBAR.ForeColor = System.Drawing.Color.Green;
  
-            int wbprefcountslashtime = 0;
-            int wbprefcountslashtextonly = 0;
+            int selectedrows = 0;
+            int donerows = 0;
 
             // The first pass counts selected rows so the second can show progress. Because &&
             // binds tighter than ||, a column-3 selection counts only for PREF_TIMESTAMP, while
@@ -860,13 +860,13 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
                     this.SessionView.Rows[g].Cells[0].Selected ||
                     this.SessionView.Rows[g].Cells[3].Selected && tag == (ushort)pref.PREF_TIMESTAMP)
                 {
-                    wbprefcountslashtime += 1;
+                    selectedrows += 1;
                 }
             }
             // With nothing selected, the row(s) holding the current file are selected so the
             // setting still reaches it. If none match, the count stays 0 and the loop below does
             // nothing.
-            if(wbprefcountslashtime == 0)
+            if(selectedrows == 0)
             {
                 string currentfile = CURRENTRAW.Text;
                 for (int g = 0; g < totalrows; ++g)
@@ -875,7 +875,7 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
                     if (currentfile == listfile)
                     {
                         SessionView[0, g].Selected = true;
-                        wbprefcountslashtime += 1;
+                        selectedrows += 1;
                     }
                 }
             }
@@ -885,10 +885,10 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
                     this.SessionView.Rows[s].Cells[0].Selected ||
                     this.SessionView.Rows[s].Cells[3].Selected && tag == (ushort)pref.PREF_TIMESTAMP)
                 {
-                    wbprefcountslashtextonly += 1;
+                    donerows += 1;
 
                     // Progress is rows done out of rows counted: 3 of 4 gives 75.
-                    int progress = (int)((double)(wbprefcountslashtextonly)/(double)(wbprefcountslashtime)*100);
+                    int progress = (int)((double)(donerows)/(double)(selectedrows)*100);
                     SetBUSYBAR(progress);
                     
                     string newfile = "" + SessionView[0, s].Value;
@@ -898,12 +898,12 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
                     // Column 3 holds the path used for the derived outputs. That path and its JPEG
                     // and resized variants at the current JPEGSIZE are deleted after the settings
                     // change, because they no longer match the new settings.
-                    string oldnag = "" + SessionView[3, s].Value;
+                    string oldoutput = "" + SessionView[3, s].Value;
                     string newcaption = "" + SessionView[1, s].Value;
                     Module1.SetPrefTextMeta((ushort)pref.PREF_CAPTION, newcaption);
                     Module1.SetPrefTextMeta((ushort)pref.PREF_FLAGS, newcaption);
                     Module1.SetPrefTextMeta((ushort)pref.PREF_FILENAME, newfile);
-                    Module1.SetPrefTextMeta((ushort)pref.PREF_TIMESTAMP, oldnag);
+                    Module1.SetPrefTextMeta((ushort)pref.PREF_TIMESTAMP, oldoutput);
                     // Caption and flags were already written from the row's own caption above, so
                     // only other tags take the new text.
                     switch (tag)
@@ -921,17 +921,17 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
                     SaveSideCarMeta(newfile, ntimestamp);
 
                     SessionView.Rows[s].Cells[3].Style.Font = style.Font;
-                    if (File.Exists(oldnag))
+                    if (File.Exists(oldoutput))
                     {
-                        SafeDelete(oldnag);
+                        SafeDelete(oldoutput);
                     }
                     int reswidth = (int)(this.JPEGSIZE.Value);
-                    String jpegformat = JPEGName(oldnag);
+                    String jpegformat = JPEGName(oldoutput);
                     if(File.Exists(jpegformat))
                     {
                         SafeDelete(jpegformat);
                     }
-                    String resizable = ResizeName(oldnag, reswidth);
+                    String resizable = ResizeName(oldoutput, reswidth);
                     if (File.Exists(resizable))
                     {
                         SafeDelete(resizable);

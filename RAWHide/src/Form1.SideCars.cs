@@ -50,8 +50,8 @@ namespace RAWHide
             // Puts the files being processed in Bold 
 			// and places a value with Dots Complete on the Session Progress Bar
 
-			Font sessionlistfont_Narrow;
-			Font sessionlistfont_Wide;
+			Font sessionlistfont_Regular;
+			Font sessionlistfont_Bold;
 
 			int r = new int();
 			int X = new int();
@@ -76,8 +76,8 @@ namespace RAWHide
 					
 					Y = SessionView.RowCount;
 					
-					sessionlistfont_Narrow  = new Font(SessionView.Font, FontStyle.Regular);	
-					sessionlistfont_Wide    = new Font(SessionView.Font, FontStyle.Bold);	
+					sessionlistfont_Regular  = new Font(SessionView.Font, FontStyle.Regular);	
+					sessionlistfont_Bold    = new Font(SessionView.Font, FontStyle.Bold);	
 					
 					r = 0;
 					
@@ -124,9 +124,9 @@ namespace RAWHide
 							       SessionView[3, r].Style.BackColor = Color.White;
 							   }
 							 
-							   SessionView[0, r].Style.Font = sessionlistfont_Wide;
-							   SessionView[1, r].Style.Font = sessionlistfont_Wide;
-							   SessionView[2, r].Style.Font = sessionlistfont_Wide;
+							   SessionView[0, r].Style.Font = sessionlistfont_Bold;
+							   SessionView[1, r].Style.Font = sessionlistfont_Bold;
+							   SessionView[2, r].Style.Font = sessionlistfont_Bold;
 							   
 							   // Column 3 is the output path. It turns bold only once every output
 							   // for that row is on disk.
@@ -135,11 +135,11 @@ namespace RAWHide
 							   
 							   if (OutputExists(SessionData3))
 							   {
-							       SessionView[3, r].Style.Font = sessionlistfont_Wide;
+							       SessionView[3, r].Style.Font = sessionlistfont_Bold;
 							   }
 							   else
 							   {
-							       SessionView[3, r].Style.Font = sessionlistfont_Narrow;
+							       SessionView[3, r].Style.Font = sessionlistfont_Regular;
 							   }
 							  
 
@@ -168,19 +168,19 @@ namespace RAWHide
 							   }
 							 
 							 
-							   SessionView[0, r].Style.Font = sessionlistfont_Narrow;
-							   SessionView[1, r].Style.Font = sessionlistfont_Narrow;
-							   SessionView[2, r].Style.Font = sessionlistfont_Narrow;
+							   SessionView[0, r].Style.Font = sessionlistfont_Regular;
+							   SessionView[1, r].Style.Font = sessionlistfont_Regular;
+							   SessionView[2, r].Style.Font = sessionlistfont_Regular;
 							   
 							   String SessionData3 = SessionView[3, r].Value + "";
 							   
 							   if (OutputExists(SessionData3))
 							   {
-							       SessionView[3, r].Style.Font = sessionlistfont_Wide;
+							       SessionView[3, r].Style.Font = sessionlistfont_Bold;
 							   }
 							   else
 							   {
-							       SessionView[3, r].Style.Font = sessionlistfont_Narrow;
+							       SessionView[3, r].Style.Font = sessionlistfont_Regular;
 							   }						
 							}
 							}
@@ -257,16 +257,16 @@ namespace RAWHide
 			if (ts.Length > 0)
 				Module1.SetPrefTextMeta((ushort)pref.PREF_FILENAME, rawfile);
 			
-			int su = Module1.WriteSideCarMeta(sidecarname);
+			int saved = Module1.WriteSideCarMeta(sidecarname);
 								  
 			Module1.loadingsidecar = false;
 			
-			if (su == 0)
+			if (saved == 0)
 			{
 			  	MessageBox.Show("SideCar File " + sidecarname + " Could Not Be Saved!", "RHC", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			
-			return su;
+			return saved;
 		}
 		
 		
@@ -294,16 +294,16 @@ namespace RAWHide
 			if (ts.Length > 0)
 				Module1.SetPrefText((ushort)pref.PREF_FILENAME, rawfile);
 			
-			int su = Module1.WriteSideCar(sidecarname);
+			int saved = Module1.WriteSideCar(sidecarname);
 			
 			Module1.loadingsidecar = false;
 			
-			if (su == 0)
+			if (saved == 0)
 			{
 			  	MessageBox.Show("SideCar File " + sidecarname + " Could Not Be Saved!", "RHC", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			
-			return su;
+			return saved;
 		}
 
 		
@@ -349,44 +349,44 @@ namespace RAWHide
 		        while (Module1.loadingsidecar == true);
 		    }
 		    
-			int X = 0;
-			int mm = 0;
+			int isglobal = 0;
+			int result = 0;
 			String sidecarname;
-			String hdpd;
+			String rdfname;
 
 		    // 1 with no timestamp and 0 with one. The same flag goes to both the reset and the
 		    // reads.
-		    X = (ts.Length <= 0) ? 1 : 0;    // global unless timestamp
+		    isglobal = (ts.Length <= 0) ? 1 : 0;    // global unless timestamp
 
 		    // Held until every return path so no save or other load interleaves with the reads.
 		    Module1.loadingsidecar = true;
 		    
-		    Module1.ResetAllPrefValues(X);
+		    Module1.ResetAllPrefValues(isglobal);
 			
-			hdpd = DB_PATH + "RAWHide.RDF";
+			rdfname = DB_PATH + "RAWHide.RDF";
 			sidecarname = SideCarName(rawfile, ts);
 			
-		    if (File.Exists(hdpd))
+		    if (File.Exists(rdfname))
 		    {
-		        mm = Module1.ReadSideCar(hdpd, X);
+		        result = Module1.ReadSideCar(rdfname, isglobal);
 		        	
 		        // When the sidecar path is the shared file itself, it has already been read, so
 		        // stop here.
-		        if (sidecarname == hdpd)
+		        if (sidecarname == rdfname)
 		        {
 		            Module1.loadingsidecar = false;
-		          	return mm;
+		          	return result;
 		        }
 		    }
 		    
 		    if (File.Exists(sidecarname))
 		    {
-		        mm = Module1.ReadSideCar(sidecarname, X);
+		        result = Module1.ReadSideCar(sidecarname, isglobal);
 		    }
 		  	
 			Module1.loadingsidecar = false;
 			
-			return mm;
+			return result;
 		}
 		
 				
@@ -405,39 +405,39 @@ namespace RAWHide
 		        while (Module1.loadingsidecar == true);
 		    }
 		    
-			int X = 0;
-			int mm = 0;
+			int isglobal = 0;
+			int result = 0;
 			String sidecarname;
-			String hdpd;
+			String rdfname;
 
-		    X = (ts.Length <= 0) ? 1 : 0;    // global unless timestamp
+		    isglobal = (ts.Length <= 0) ? 1 : 0;    // global unless timestamp
 
 		    Module1.loadingsidecar = true;
 		    
-		    Module1.ResetAllPrefValuesMeta(X);
+		    Module1.ResetAllPrefValuesMeta(isglobal);
 			
-			hdpd = DB_PATH + "RAWHide.RDF";
+			rdfname = DB_PATH + "RAWHide.RDF";
 			sidecarname = SideCarName(rawfile, ts);
 			
-		    if (File.Exists(hdpd))
+		    if (File.Exists(rdfname))
 		    {
-		        mm = Module1.ReadSideCarMeta(hdpd, X);
+		        result = Module1.ReadSideCarMeta(rdfname, isglobal);
 		        	
-		        if (sidecarname == hdpd)
+		        if (sidecarname == rdfname)
 		        {
 		            Module1.loadingsidecar = false;
-		          	return mm;
+		          	return result;
 		        }
 		    }
 		    
 		    if (File.Exists(sidecarname))
 		    {
-		        mm = Module1.ReadSideCarMeta(sidecarname, X);
+		        result = Module1.ReadSideCarMeta(sidecarname, isglobal);
 		    }
 		  	
 			Module1.loadingsidecar = false;
 			
-			return mm;
+			return result;
 		}
 		
 		
@@ -455,39 +455,39 @@ namespace RAWHide
 		        while (Module1.loadingsidecar == true);
 		    }
 		 
-			int X = 0;
-			int mm = 0;
+			int isglobal = 0;
+			int result = 0;
 			String sidecarname;
-			String hdpd;
+			String rdfname;
 
-		    X = (ts.Length <= 0) ? 1 : 0;    // global unless timestamp
+		    isglobal = (ts.Length <= 0) ? 1 : 0;    // global unless timestamp
 
 		    Module1.loadingsidecar = true;
 		    
-		    Module1.ResetAllPrefValuesFull(X);
+		    Module1.ResetAllPrefValuesFull(isglobal);
 			
-			hdpd = DB_PATH + "RAWHide.RDF";
+			rdfname = DB_PATH + "RAWHide.RDF";
 			sidecarname = SideCarName(rawfile, ts);
 			
-		    if (File.Exists(hdpd))
+		    if (File.Exists(rdfname))
 		    {
-		        mm = Module1.ReadSideCarFull(hdpd, X);
+		        result = Module1.ReadSideCarFull(rdfname, isglobal);
 		        	
-		        if (sidecarname == hdpd)
+		        if (sidecarname == rdfname)
 		        {
 		            Module1.loadingsidecar = false;
-		          	return mm;
+		          	return result;
 		        }
 		    }
 		    
 		    if (File.Exists(sidecarname))
 		    {
-		        mm = Module1.ReadSideCarFull(sidecarname, X);
+		        result = Module1.ReadSideCarFull(sidecarname, isglobal);
 		    }
 			
 			Module1.loadingsidecar = false;
 			
-			return mm;
+			return result;
 		}
 		
 		//######################################################### Events
@@ -534,17 +534,17 @@ namespace RAWHide
 				String CRAW = CURRENTRAW.Text;
 
 				String fileout = SessionView[3, e.RowIndex].Value + ""; 
-				String fileport = SessionView[0, e.RowIndex].Value + "";
-				String preftype = SessionView[2, e.RowIndex].Value + "";
+				String rawfile = SessionView[0, e.RowIndex].Value + "";
+				String timestamp = SessionView[2, e.RowIndex].Value + "";
 				String preftext = SessionView[1, e.RowIndex].Value + "";
 
-				if (CRAW == fileport)
+				if (CRAW == rawfile)
 				{
 					// The current settings are saved first so the reload that follows does not
 					// drop unsaved slider changes.
-					SaveSideCar(CRAW, preftype);
+					SaveSideCar(CRAW, timestamp);
 					
-					LoadSideCar(CRAW, preftype);
+					LoadSideCar(CRAW, timestamp);
 
 				 	// The comment goes into both description slots, PREF_CAPTION and PREF_FLAGS, and
 				 	// the output path into PREF_TIMESTAMP.
@@ -553,22 +553,22 @@ namespace RAWHide
 				 		
 					Module1.SetPrefText((ushort)pref.PREF_TIMESTAMP, fileout);
 				 	
-				 	SaveSideCar(CRAW, preftype);
+				 	SaveSideCar(CRAW, timestamp);
 				 	
-					LoadSideCar(CRAW, preftype);
+					LoadSideCar(CRAW, timestamp);
 								  	
 				 	COMMENTEXIF.Text = preftext;
 				}
 				else
 				{
-					LoadSideCarMeta(fileport, preftype);
+					LoadSideCarMeta(rawfile, timestamp);
 
 				 	Module1.SetPrefTextMeta((ushort)pref.PREF_CAPTION, preftext);
 				 	Module1.SetPrefTextMeta((ushort)pref.PREF_FLAGS, preftext);
 				 		
 					Module1.SetPrefTextMeta((ushort)pref.PREF_TIMESTAMP, fileout);
 					
-					SaveSideCarMeta(fileport, preftype);
+					SaveSideCarMeta(rawfile, timestamp);
 				}
 				
 				SSCSetPrefText((ushort)pref.PREF_TIMESTAMP, fileout);

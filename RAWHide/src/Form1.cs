@@ -39,7 +39,7 @@ namespace RAWHide
         /// Shutdown routine; it assumes STOPWATCH and server were both created, so it needs the
         /// constructor to have got past the listener setup.
         /// </summary>
-        private void bcb()
+        private void ShutDown()
         {
             // Teardown order matters: the stopwatch and listener stop first, then the loop flags
             // are cleared, and only then are components disposed.
