@@ -478,18 +478,15 @@ namespace RAWHide
             // 0..100 slider shows as 100.
             if (QualityJpeg > JPEGQUALITY.Maximum)
             {
-                int MaxQ = JPEGQUALITY.Maximum;
-                JPEGQUALITY.Value = MaxQ;
+                JPEGQUALITY.Value = JPEGQUALITY.Maximum;
             }
             else if (QualityJpeg < JPEGQUALITY.Minimum)
             {
-                int MinQ = JPEGQUALITY.Minimum;
-                JPEGQUALITY.Value = MinQ;
+                JPEGQUALITY.Value = JPEGQUALITY.Minimum;
             }
             else
             {
-                int MidQ = QualityJpeg;
-                JPEGQUALITY.Value = MidQ;
+                JPEGQUALITY.Value = QualityJpeg;
             }
 
             JPEGQTEXT.Text = "" + JPEGQUALITY.Value;
@@ -502,41 +499,27 @@ namespace RAWHide
                 JPEGRESIZE.Checked = false;
             }
 
-            decimal x;
-            decimal xmax, xmin;
-            xmax = (decimal)JPEGSIZE.Maximum;
-
             // JPEGSIZE is clamped the same way, since a NumericUpDown also throws on a Value
             // outside its range. The default of 800 is used when nothing is stored.
             if (JpegSize > JPEGSIZE.Maximum)
             {
-                x = (decimal)JPEGSIZE.Maximum;
-                JPEGSIZE.Value = x;
+                JPEGSIZE.Value = JPEGSIZE.Maximum;
             }
             else if (JpegSize < JPEGSIZE.Minimum)
             {
-                xmin = (decimal)JPEGSIZE.Minimum;
-                JPEGSIZE.Value = xmin;
+                JPEGSIZE.Value = JPEGSIZE.Minimum;
             }
             else
             {
-                xmax = (decimal)JpegSize;
-                JPEGSIZE.Value = xmax;
+                JPEGSIZE.Value = JpegSize;
             }
 
             // The quality, quality text and resize controls are disabled only in TIFF-only mode.
             // The size box also needs resize checked.
-            byte JOTEMP = (TIFFONLY.Checked == true) ? (byte)0 : (byte)1;
-            JPEGQUALITY.Enabled = JOTEMP != 0;
-
-            byte JQTEMP = (TIFFONLY.Checked == true) ? (byte)0 : (byte)1;
-            JPEGQTEXT.Enabled = JQTEMP != 0;
-
-            byte JRTEMP = (TIFFONLY.Checked == true) ? (byte)0 : (byte)1;
-            JPEGRESIZE.Enabled = JRTEMP != 0;
-
-            byte JSTEMP = (TIFFONLY.Checked == false && JPEGRESIZE.Checked == true) ? (byte)1 : (byte)0;
-            JPEGSIZE.Enabled = JSTEMP != 0;
+            JPEGQUALITY.Enabled = !TIFFONLY.Checked;
+            JPEGQTEXT.Enabled = !TIFFONLY.Checked;
+            JPEGRESIZE.Enabled = !TIFFONLY.Checked;
+            JPEGSIZE.Enabled = !TIFFONLY.Checked && JPEGRESIZE.Checked;
         }
 
         #region JPEGQUALITY_Scroll
@@ -555,20 +538,12 @@ namespace RAWHide
         /// </summary>
         private void TIFFJPEG_CheckedChanged(object sender, System.EventArgs e)
         {
-            byte Enab;
-
-            byte JOTEMP = (TIFFONLY.Checked == true) ? (byte)0 : (byte)1;
-            JPEGQUALITY.Enabled = JOTEMP != 0;
-
-            byte JQTEMP = (TIFFONLY.Checked == true) ? (byte)0 : (byte)1;
-            JPEGQTEXT.Enabled = JQTEMP != 0;
-
-            byte JRTEMP = (TIFFONLY.Checked == true) ? (byte)0 : (byte)1;
-            JPEGRESIZE.Enabled = JRTEMP != 0;
+            JPEGQUALITY.Enabled = !TIFFONLY.Checked;
+            JPEGQTEXT.Enabled = !TIFFONLY.Checked;
+            JPEGRESIZE.Enabled = !TIFFONLY.Checked;
 
             // The size box is enabled only when JPEG output is on and resize is checked.
-            Enab = (TIFFONLY.Checked == false && JPEGRESIZE.Checked == true) ? (byte)1 : (byte)0;
-            JPEGSIZE.Enabled = Enab != 0;
+            JPEGSIZE.Enabled = !TIFFONLY.Checked && JPEGRESIZE.Checked;
 
 
         }
@@ -591,8 +566,7 @@ namespace RAWHide
                 System.Drawing.Point thePoint = new System.Drawing.Point(CRBOX.Width + 20, 10);
                 JPEGBOX.Location = thePoint;
                 // Toggles the panel and keeps the menu check mark in step with its visibility.
-                byte jpm = (JPEGBOX.Visible == false) ? (byte)1 : (byte)0;
-                JPEGBOX.Visible = jpm != 0;
+                JPEGBOX.Visible = !JPEGBOX.Visible;
                 jpegFilePreferencesToolStripMenuItem.Checked = JPEGBOX.Visible;
             }
             else
@@ -612,8 +586,7 @@ namespace RAWHide
         private void JPEGOK_Click(object sender, System.EventArgs e)
         {
             SetJPEGSettings();
-            byte jpm = (JPEGBOX.Visible == false) ? (byte)1 : (byte)0;
-            JPEGBOX.Visible = jpm != 0;
+            JPEGBOX.Visible = !JPEGBOX.Visible;
             jpegFilePreferencesToolStripMenuItem.Checked = JPEGBOX.Visible;
         }
         #endregion
@@ -637,8 +610,7 @@ namespace RAWHide
         private void JPEGCANCEL_Click(object sender, System.EventArgs e)
         {
             GetJPEGSettings();
-            byte jpm = (JPEGBOX.Visible == false) ? (byte)1 : (byte)0;
-            JPEGBOX.Visible = jpm != 0;
+            JPEGBOX.Visible = !JPEGBOX.Visible;
             jpegFilePreferencesToolStripMenuItem.Checked = JPEGBOX.Visible;
         }
         #endregion
@@ -760,14 +732,9 @@ namespace RAWHide
 
                 // Codes are 0 for PCS50, 1 for PCS25 and 2 for PCS12. Exactly one item is checked
                 // when pcs is 0, 1 or 2.
-                byte t1 = (Module1.pcs == 0) ? (byte)1 : (byte)0;
-                PCS50.Checked = t1 != 0;
-
-                byte t2 = (Module1.pcs == 1) ? (byte)1 : (byte)0;
-                PCS25.Checked = t2 != 0;
-
-                byte t3 = (Module1.pcs == 2) ? (byte)1 : (byte)0;
-                PCS12.Checked = t3 != 0;
+                PCS50.Checked = Module1.pcs == 0;
+                PCS25.Checked = Module1.pcs == 1;
+                PCS12.Checked = Module1.pcs == 2;
 
 
                 // A fit zoom of 0 is treated as an unknown image size. For example, a fit zoom of
@@ -826,14 +793,9 @@ namespace RAWHide
             Module1.pcs = 0;
             Microsoft.Win32.Registry.SetValue(keyName, "RHC Preview Calc Scale", 0);
 
-            byte t1 = (Module1.pcs == 0) ? (byte)1 : (byte)0;
-            PCS50.Checked = t1 != 0;
-
-            byte t2 = (Module1.pcs == 1) ? (byte)1 : (byte)0;
-            PCS25.Checked = t2 != 0;
-
-            byte t3 = (Module1.pcs == 2) ? (byte)1 : (byte)0;
-            PCS12.Checked = t3 != 0;
+            PCS50.Checked = Module1.pcs == 0;
+            PCS25.Checked = Module1.pcs == 1;
+            PCS12.Checked = Module1.pcs == 2;
         }
 
         private void PCS25_Click(object sender, System.EventArgs e)
@@ -841,14 +803,9 @@ namespace RAWHide
             Module1.pcs = 1;
             Microsoft.Win32.Registry.SetValue(keyName, "RHC Preview Calc Scale", 1);
 
-            byte t1 = (Module1.pcs == 0) ? (byte)1 : (byte)0;
-            PCS50.Checked = t1 != 0;
-
-            byte t2 = (Module1.pcs == 1) ? (byte)1 : (byte)0;
-            PCS25.Checked = t2 != 0;
-
-            byte t3 = (Module1.pcs == 2) ? (byte)1 : (byte)0;
-            PCS12.Checked = t3 != 0;
+            PCS50.Checked = Module1.pcs == 0;
+            PCS25.Checked = Module1.pcs == 1;
+            PCS12.Checked = Module1.pcs == 2;
         }
 
         private void PCS12_Click(object sender, System.EventArgs e)
@@ -856,14 +813,9 @@ namespace RAWHide
             Module1.pcs = 2;
             Microsoft.Win32.Registry.SetValue(keyName, "RHC Preview Calc Scale", 2);
 
-            byte t1 = (Module1.pcs == 0) ? (byte)1 : (byte)0;
-            PCS50.Checked = t1 != 0;
-
-            byte t2 = (Module1.pcs == 1) ? (byte)1 : (byte)0;
-            PCS25.Checked = t2 != 0;
-
-            byte t3 = (Module1.pcs == 2) ? (byte)1 : (byte)0;
-            PCS12.Checked = t3 != 0;
+            PCS50.Checked = Module1.pcs == 0;
+            PCS25.Checked = Module1.pcs == 1;
+            PCS12.Checked = Module1.pcs == 2;
         }
         #endregion
 
