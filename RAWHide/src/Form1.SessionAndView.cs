@@ -54,8 +54,7 @@ namespace RAWHide
         private void KELVINBAR_Scroll(object sender, EventArgs e)
         {
             // Each slider step is 100 K, so a value of 55 shows 5500K.
-            float kval = KelvinBAR.Value * 100;
-            KELVINBUTTON.Text = "" + (int) (kval) + "K";
+            KELVINBUTTON.Text = "" + KelvinBAR.Value * 100 + "K";
         }
 
         private void KELVINBUTTON_Hover(object sender, EventArgs e)
@@ -72,8 +71,7 @@ namespace RAWHide
         {
             // Subtracting 29.999 and truncating toward zero makes slider value 30 read 0. A value
             // of 29 gives -0.999, which truncates to 0, so 29 and 30 both show 0.
-            float hue = (int) (HUEBAR.Value - 29.999f);
-            HUEBUTTON.Text = "" + (int)( hue );
+            HUEBUTTON.Text = "" + (int)(HUEBAR.Value - 29.999f);
         }
 
 //
@@ -408,10 +406,10 @@ private void IMAGEPORT_MouseMove(object sender, MouseEventArgs e)
         // 2 a 40-pixel drag moves the view 20 image pixels. Sp holds the scroll values captured on
         // mouse down, so the pan is always measured from where the drag started.
         int dx = Dp.X - clientPos.X;
-        float fx = (float)dx / (float)Module1.zoom;
+        float fx = (float)dx / Module1.zoom;
         IMX = (int)(Sp.X + fx);
         int dy = Dp.Y - clientPos.Y;
-        float fy = (float)dy / (float)Module1.zoom;
+        float fy = (float)dy / Module1.zoom;
         IMY = (int)(Sp.Y + fy);
         IMX = (IMX >= 0) ? IMX : 0;
         // A scroll bar's usable Value stops at Maximum - LargeChange. Past that the position is
@@ -510,7 +508,7 @@ private float GetFitZoom()
             else return (yfit);
         }
     }
-    catch (Exception exc)
+    catch (Exception)
     {
         return (0);
     }
@@ -535,7 +533,7 @@ private void FitZoom()
             else Module1.zoom = yfit;
         }
     } 
-    catch (Exception exc)
+    catch (Exception)
     {
         System.Threading.Thread.Sleep(50);
     }
@@ -565,14 +563,13 @@ private void FitZoom()
             largewidth = HSCROLL.LargeChange;
             largeheight = VSCROLL.LargeChange;
 
-            float sheight = Module1.zoom * (float)(BImage32.Size.Height);
-            float swidth = Module1.zoom * (float)(BImage32.Size.Width);
-            if (swidth - (float)(IMAGEPORT.Width) > 0)
+            float sheight = Module1.zoom * BImage32.Size.Height;
+            float swidth = Module1.zoom * BImage32.Size.Width;
+            if (swidth - IMAGEPORT.Width > 0)
             {
-                float tmp = (float)IMAGEPORT.Width;
                 // The page size is the part of the image visible at this zoom: an 800-pixel port
                 // at zoom 2 shows 400 image pixels.
-                HSCROLL.LargeChange = (int)((float)(tmp) / Module1.zoom);
+                HSCROLL.LargeChange = (int)(IMAGEPORT.Width / Module1.zoom);
             }
             else
             {
@@ -582,10 +579,9 @@ private void FitZoom()
 
             // The width test uses IMAGEPORT.Width but this one uses ClientSize.Height. The page
             // size itself is still taken from Height.
-            if (sheight - (float)(IMAGEPORT.ClientSize.Height) > 0)
+            if (sheight - IMAGEPORT.ClientSize.Height > 0)
             {
-                float tmp = (float)IMAGEPORT.Height;
-                VSCROLL.LargeChange = (int)((float)(tmp) / Module1.zoom); ;
+                VSCROLL.LargeChange = (int)(IMAGEPORT.Height / Module1.zoom);
             }
             else
             {
@@ -627,7 +623,7 @@ private void FitZoom()
 
             IMAGEPORT.Invalidate();
         }
-        catch (Exception exc)
+        catch (Exception)
         {
            System.Threading.Thread.Sleep(50);
         }
@@ -709,8 +705,7 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
 
     private void CONTRASTBUTTON_MouseHover(object sender, EventArgs e)
     {
-        float cbut = (float)Module1.GetCameraContrast();
-        CONTRASTBUTTON.Text = "CAM " + String.Format("{0:0.0}", cbut);
+        CONTRASTBUTTON.Text = "CAM " + String.Format("{0:0.0}", Module1.GetCameraContrast());
     }
 
     private void CONTRASTSLIDER_Scroll(object sender, EventArgs e)
@@ -724,8 +719,7 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
     
     private void SATURATIONBUTTON_MouseHover(object sender, EventArgs e)
     {
-        float sbut = (float)Module1.GetCameraSaturation();
-        SATURATIONBUTTON.Text = "CAM " + String.Format("{0:0.0}", sbut);
+        SATURATIONBUTTON.Text = "CAM " + String.Format("{0:0.0}", Module1.GetCameraSaturation());
     }
 
     private void EVBUTTON_MouseHover(object sender, EventArgs e)
@@ -796,7 +790,7 @@ private void HIGHLIGHTBUTTON_MouseHover(object sender, EventArgs e)
                 File.Delete(filename);
                 return (true);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return (false);
             }

@@ -53,10 +53,10 @@ namespace RAWHide
 			Font sessionlistfont_Regular;
 			Font sessionlistfont_Bold;
 
-			int r = new int();
-			int X = new int();
-			int Y = new int();
-			int PP = new int();
+			int r = 0;
+			int X = 0;
+			int Y = 0;
+			int PP = 0;
 					
 			string CRAW;
 			
@@ -656,9 +656,7 @@ namespace RAWHide
 			int r;
 			String preftext;
 			
-			bool Y = true;
-                 
-			if (COMMENTEXIF.ReadOnly != Y && SESSIONDATAMEMBER.Rows.Count >= 1)
+			if (!COMMENTEXIF.ReadOnly && SESSIONDATAMEMBER.Rows.Count >= 1)
 			{
 				preftext = COMMENTEXIF.Text;
 				
@@ -686,9 +684,8 @@ namespace RAWHide
 		private void COMMENTEXIF_Leave(object sender, System.EventArgs e)
 		{			
 			String preftext;
-			bool Y = true;
 			
-			if (COMMENTEXIF.ReadOnly != Y && SESSIONDATAMEMBER.Rows.Count >= 1)
+			if (!COMMENTEXIF.ReadOnly && SESSIONDATAMEMBER.Rows.Count >= 1)
 			{
 				preftext = COMMENTEXIF.Text;
 				
@@ -998,15 +995,15 @@ namespace RAWHide
 			
 			switch (ZOL)
 			{
-				case (int)0:
+				case 0:
 					FitZoom();
 		
 					break;
 
-				case (int)1:
+				case 1:
 					FitZoom(); 
 					
-					if (Module1.zoom > (float)0.25)
+					if (Module1.zoom > 0.25f)
 					{
 						LZL = Module1.lastzoom;
 						
@@ -1022,17 +1019,17 @@ namespace RAWHide
 						}
 					}
 					
-					if (Module1.zoom < (float)0.25) 
+					if (Module1.zoom < 0.25f) 
 					{
-						Module1.zoom = (float)0.25;
+						Module1.zoom = 0.25f;
 					}
 		
 					break;
 
-				case (int)2:
+				case 2:
 					FitZoom(); 
 					
-					if (Module1.zoom > (float)0.5)
+					if (Module1.zoom > 0.5f)
 					{
 						LZL = Module1.lastzoom;
 						
@@ -1046,13 +1043,13 @@ namespace RAWHide
 						}
 					}
 					
-					if (Module1.zoom < (float)0.5) 
+					if (Module1.zoom < 0.5f) 
 					{
-						Module1.zoom = (float)0.5;
+						Module1.zoom = 0.5f;
 					}
 					break;
 
-				case (int)3:
+				case 3:
 					Module1.zoom = 1;
 					Module1.StopProcessingFull(1000);
 					Module1.zoomtimeout=1;
@@ -1060,7 +1057,7 @@ namespace RAWHide
 		
 					break;
 
-				case (int)4:
+				case 4:
 					Module1.zoom = 2;
 					Module1.StopProcessingFull(1000);
 					Module1.zoomtimeout=1;
@@ -1068,7 +1065,7 @@ namespace RAWHide
 		
 					break;
 
-				case (int)5:
+				case 5:
 					Module1.zoom = 4;
 					Module1.StopProcessingFull(1000);
 					Module1.zoomtimeout=1;
@@ -1076,16 +1073,16 @@ namespace RAWHide
 		
 					break;
 
-				case (int)6:
-					Module1.zoom = (float)8;
+				case 6:
+					Module1.zoom = 8;
 					Module1.StopProcessingFull(1000);
 					Module1.zoomtimeout=1;
 					Module1.processcrop=true;	
 		
 					break;
 
-				case (int)7:
-					Module1.zoom = (float)16;
+				case 7:
+					Module1.zoom = 16;
 					Module1.StopProcessingFull(1000);
 					Module1.zoomtimeout=1;
 					Module1.processcrop=true;
@@ -1106,7 +1103,7 @@ namespace RAWHide
 		{
 			if (BImage32 != null)
 			{
-				if (ZOOMBOX.SelectedIndex == (int)0)
+				if (ZOOMBOX.SelectedIndex == 0)
 				{
 					FitZoom();
 				}
@@ -1139,20 +1136,8 @@ namespace RAWHide
         {
            ImageCodecInfo[] encoders;
            int j;
-		   string jpgs = null;
 		   
            encoders = ImageCodecInfo.GetImageEncoders();
-           j = 0;
-           if (j < encoders.Length)
-           {
-               do
-               {
-				   jpgs = jpgs + "\n" + encoders[j].MimeType;
-               	   j = j + 1;
-               }
-		       while (j < encoders.Length);
-           }
-
            j = 0;
            if (j < encoders.Length)
            {
