@@ -389,8 +389,6 @@ namespace RAWHide
         {
             int i = 0;
 
-            Exception ex = null;
-
             bool notrunning = false;
 
             const string mutexname = "RAWHide Thumbnailer";
@@ -428,9 +426,8 @@ namespace RAWHide
                     }
                     Set_Screens();
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    ex = x;
                     MessageBox.Show(string.Format("Error Starting Thumnail Viewer...\n{0}\n{1}", ex.ToString(), processStart), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -718,22 +715,14 @@ namespace RAWHide
             regRoot = @"HKEY_CLASSES_ROOT";
             regConvert = @"RHC.Convert";
 
-            string ARW_def = @"";
-            ARW.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.arw", ARW_def, ARW_def));
-            string MRW_def = @"";
-            MRW.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.mrw", MRW_def, MRW_def));
-            string CRW_def = @"";
-            CRW.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.crw", CRW_def, CRW_def));
-            string PEF_def = @"";
-            PEF.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.pef", PEF_def, PEF_def));
-            string NEF_def = @"";
-            NEF.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.nef", NEF_def, NEF_def));
-            string RAW_def = @"";
-            RAW.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.raw", RAW_def, RAW_def));
-            string SR2_def = @"";
-            SR2.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.sr2", SR2_def, SR2_def));
-            string DCR_def = @"";
-            DCR.Checked = (regConvert == (string)Registry.GetValue(regRoot + @"\.dcr", DCR_def, DCR_def));
+            ARW.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.arw", "", "");
+            MRW.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.mrw", "", "");
+            CRW.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.crw", "", "");
+            PEF.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.pef", "", "");
+            NEF.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.nef", "", "");
+            RAW.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.raw", "", "");
+            SR2.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.sr2", "", "");
+            DCR.Checked = regConvert == (string)Registry.GetValue(regRoot + @"\.dcr", "", "");
 
             ASSOCGROUP.Visible = true;
         }

@@ -47,8 +47,7 @@ public class FileSorter : System.Collections.IComparer
 	public virtual int Compare (object x, object y)
 	{
 		int res;
-		var tmp = ((FileSystemInfo) y).LastWriteTime;
-		res = DateTime.Compare ((((FileSystemInfo)x)).LastWriteTime, tmp);
+		res = DateTime.Compare (((FileSystemInfo) x).LastWriteTime, ((FileSystemInfo) y).LastWriteTime);
 		if (res == 0) {
 			// Casts to FileInfo here, so equal times on DirectoryInfo entries throw
 			// InvalidCastException.
