@@ -18,8 +18,6 @@ using System.Diagnostics;
 using System.Net.Sockets;
 using System.Net;
 using Microsoft.Win32;
-using RAWHide;
-using System.Collections.Specialized;
 
 namespace RAWHide
 {
