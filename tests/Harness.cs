@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
@@ -66,11 +67,17 @@ namespace RAWHide.Tests
             Pump(() => Text("CURRENTRAW") == rawfile && !Module1.process && !Module1.processing && Get<object>("BImage32") != null);
         }
 
+        /// <summary>
+        /// Closes the form and waits until its workers have ended, so that the next run's
+        /// loop flags do not bring them back against the closed form.
+        /// </summary>
         public void Stop()
         {
+            BackgroundWorker[] workers = { Get<BackgroundWorker>("PROCESS"), Get<BackgroundWorker>("DETAIL"), Get<BackgroundWorker>("BATCH"), Get<BackgroundWorker>("TIMER") };
             Form.Close();
             Form.Dispose();
             Form = null;
+            Pump(() => Array.TrueForAll(workers, w => !w.IsBusy));
         }
 
         public void Dispose()
