@@ -62,8 +62,9 @@ namespace RAWHide.Tests
                     c.Close();
                 });
                 h.Raise("swapMonitorsToolStripMenuItem_Click");
-                drop.Wait();
+                Harness.Pump(() => drop.IsCompleted);
                 viewer.Stop();
+                Assert.Null(drop.Exception);
                 Assert.Equal(Screen.AllScreens[0].WorkingArea.Location, h.Form.Location);
             }
         }
